@@ -23,7 +23,6 @@ namespace C_OperationsOnStrings
         {
             // split string when delimiter char is space or period  
             char[] delimiterChars = { ' ', '.' };
-            string words;
             
             
             // split string into array
@@ -32,8 +31,7 @@ namespace C_OperationsOnStrings
             // for each item in the array do loop (so it doesn't miss any words)
             foreach (string word in wordArray)
             {
-                words = word;
-                Console.WriteLine("Word: >>{0}<<", words);
+                Console.WriteLine("Word: >>{0}<<", word);
             }
         }
 
