@@ -45,8 +45,8 @@ namespace A_StringFormatting
              *  (any fixed-point format string) can be overwritten or modified by setting this up.
              */
             System.Console.WriteLine("Different formats for positives, negatives and zero");
-            double[] value = { 8500000, -30.53, 0 };
-            foreach (double d in value)
+            double[] values = { 8500000, -30.53, 0 };
+            foreach (double d in values)
                 System.Console.WriteLine("  {0:#,##0.00;minus 0000.;Zero}", d);
             /*
              * Dates and times can be formatted, but the output is language 
@@ -55,8 +55,8 @@ namespace A_StringFormatting
             System.Console.WriteLine("Many, many ways to format date and time");
             string[] format_dt = { "  {0:d}", "  {0:f}", "  {0:T}", "  {0:ddd hh/mm/ss,fff tt}" };
 
-            foreach(string s1 in format_dt)
-                System.Console.WriteLine(s1, System.DateTime.Now);
+            foreach(string format in format_dt)
+                System.Console.WriteLine(format, System.DateTime.Now);
 
             /* For a list of standard and custom date and time formats: */
             // http://msdn.microsoft.com/en-us/library/az4se3k1(v=vs.110).aspx
